@@ -1397,6 +1397,158 @@ namespace Hierarchy_RIA.Web
         #endregion
     }
 
+    /// <summary>
+    /// The 'Order_Detail' entity class.
+    /// </summary>
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/Hierarchy_RIA.Web")]
+    public sealed class Order_Detail : Entity
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Order_Detail"/> class.
+        /// </summary>
+        public Order_Detail()
+        {
+        }
+        
+        #region Properties
+        
+        /// <summary>
+        /// Gets or sets the 'Order' value.
+        /// </summary>
+        [XmlIgnore]
+        [AssociationAttribute("Order_Order_Detail", "OrderID", "OrderID", IsForeignKey=true)]
+        public Order Order
+        {
+            get
+            {
+                if ((this._order == null))
+                {
+                    this._order = new EntityRef<Order>(this, "Order", this.FilterOrder);
+                }
+                return this._order.Entity;
+            }
+            set
+            {
+                Order previousValue = this.Order;
+                if ((previousValue != value))
+                {
+                    this.ValidateProperty("Order", value);
+                    if ((previousValue != null))
+                    {
+                        this._order.Entity = null;
+                        previousValue.Order_Details.Remove(this);
+                    }
+                    if ((value != null))
+                    {
+                        this.OrderID = value.OrderID;
+                    }
+                    else
+                    {
+                        this.OrderID = default(int);
+                    }
+                    this._order.Entity = value;
+                    if ((value != null))
+                    {
+                        value.Order_Details.Add(this);
+                    }
+                    this.RaisePropertyChanged("Order");
+                }
+            }
+        }
+        private EntityRef<Order> _order;
+        
+        /// <summary>
+        /// Gets or sets the 'OrderID' value.
+        /// </summary>
+        [DataMemberAttribute()]
+        [KeyAttribute()]
+        [EditableAttribute(false, AllowInitialValue=true)]
+        [RoundtripOriginalAttribute()]
+        public int OrderID
+        {
+            get
+            {
+                return this._orderID;
+            }
+            set
+            {
+                if ((this._orderID != value))
+                {
+                    this.ValidateProperty("OrderID", value);
+                    this._orderID = value;
+                    this.RaisePropertyChanged("OrderID");
+                }
+            }
+        }
+        private int _orderID;
+        
+        /// <summary>
+        /// Gets or sets the 'ProductID' value.
+        /// </summary>
+        [DataMemberAttribute()]
+        [KeyAttribute()]
+        [EditableAttribute(false, AllowInitialValue=true)]
+        [RoundtripOriginalAttribute()]
+        public int ProductID
+        {
+            get
+            {
+                return this._productID;
+            }
+            set
+            {
+                if ((this._productID != value))
+                {
+                    this.ValidateProperty("ProductID", value);
+                    this._productID = value;
+                    this.RaisePropertyChanged("ProductID");
+                }
+            }
+        }
+        private int _productID;
+        
+        /// <summary>
+        /// Gets or sets the 'UnitPrice' value.
+        /// </summary>
+        [DataMemberAttribute()]
+        public decimal UnitPrice
+        {
+            get
+            {
+                return this._unitPrice;
+            }
+            set
+            {
+                if ((this._unitPrice != value))
+                {
+                    this.RaiseDataMemberChanging("UnitPrice");
+                    this.ValidateProperty("UnitPrice", value);
+                    this._unitPrice = value;
+                    this.RaiseDataMemberChanged("UnitPrice");
+                }
+            }
+        }
+        private decimal _unitPrice;
+        #endregion
+
+        #region Methods
+        
+        private bool FilterOrder(Order entity)
+        {
+            return (entity.OrderID == this.OrderID);
+        }
+        
+        /// <summary>
+        /// Computes a value from the key fields that uniquely identifies this entity instance.
+        /// </summary>
+        /// <returns>An object instance that uniquely identifies this entity instance.</returns>
+        public override object GetIdentity()
+        {
+            return System.Tuple.Create(this._orderID, this._productID);
+        }
+        #endregion
+    }
+
     #endregion
 }
 #pragma warning restore 1591
