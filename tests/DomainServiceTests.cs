@@ -55,7 +55,9 @@ public class DomainServiceTests : IDisposable
         loaded.Employees.Add(second);
         Find(loaded, 2).Employee1 = second;
         Assert.Equal(EntityState.Modified, Find(loaded, 2).EntityState);
-        loaded.Employees.Remove(Find(loaded, 3));
+        var removed = Find(loaded, 3);
+        loaded.Employees.Remove(removed);
+        Assert.DoesNotContain(removed, loaded.Employees);
         var submit = loaded.SubmitChanges();
         Assert.Null(submit.Error);
 

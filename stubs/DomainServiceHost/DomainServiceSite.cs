@@ -50,6 +50,8 @@ namespace DomainServiceHost
                     return; // the site was stopped
                 }
                 using var response = context.Response;
+                // One connection a request: the listener may close a kept-alive connection that a client would reuse.
+                response.KeepAlive = false;
                 try
                 {
                     var (body, serializer) = Handle(context.Request.Url.AbsolutePath.Trim('/'), context.Request.InputStream);
