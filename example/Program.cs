@@ -38,14 +38,13 @@ foreach (var loaded in loadedOrders.Orders)
         Console.WriteLine($"    product {line.ProductID} at {line.UnitPrice}");
 }
 
-var nancy = loadedEmployees.Employees.First(e => e.EmployeeID == 2);
 try
 {
-    nancy.Extension = "12345";
+    manager.Extension = "12345";
 }
 catch (ValidationException e)
 {
-    Console.WriteLine($"Rejected edit: Extension = \"12345\": {e.Message} (Extension is still {nancy.Extension ?? "empty"})");
+    Console.WriteLine($"Rejected edit: Extension = \"12345\": {e.Message} (Extension is still {manager.Extension ?? "empty"})");
 }
 
 static void Print(Employee employee, int depth)
