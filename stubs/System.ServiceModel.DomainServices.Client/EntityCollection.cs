@@ -20,7 +20,7 @@ namespace System.ServiceModel.DomainServices.Client
             detach = detachAction;
         }
 
-        private EntitySet<T> Set => parent.Set?.Container.FindEntitySet<T>();
+        private EntitySet<T> Set => parent.Set?.Container.GetEntitySet<T>();
 
         public void Add(T entity)
         {

@@ -18,14 +18,7 @@ namespace System.ServiceModel.DomainServices.Client
 
         public EntitySet<T> GetEntitySet<T>() where T : Entity
         {
-            return sets.TryGetValue(typeof(T), out var set)
-                ? (EntitySet<T>)set
-                : throw new InvalidOperationException($"This container has no entity set of {typeof(T).Name}.");
-        }
-
-        internal EntitySet<T> FindEntitySet<T>() where T : Entity
-        {
-            return sets.TryGetValue(typeof(T), out var set) ? (EntitySet<T>)set : null;
+            return (EntitySet<T>)sets[typeof(T)];
         }
     }
 }

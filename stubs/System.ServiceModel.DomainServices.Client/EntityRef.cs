@@ -22,7 +22,7 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 if (assigned)
                     return entity;
-                return parent.Set?.Container.FindEntitySet<T>()?.FirstOrDefault(filter);
+                return parent.Set?.Container.GetEntitySet<T>().FirstOrDefault(filter);
             }
             set
             {

@@ -39,15 +39,11 @@ namespace System.ServiceModel.DomainServices.Client
 
         public void Add(T entity)
         {
-            if (entity.Set != null)
-                throw new InvalidOperationException("The entity is already in an entity set.");
             Attach(entity, EntityState.New);
         }
 
         public void Remove(T entity)
         {
-            if (entity.Set != this)
-                throw new InvalidOperationException("The entity is not in this entity set.");
             if (entity.EntityState == EntityState.New)
                 Detach(entity);
             else
