@@ -256,7 +256,7 @@ namespace Hierarchy_RIA.Web
         [DataMemberAttribute()]
         [EditableAttribute(false, AllowInitialValue=true)]
         [KeyAttribute()]
-        [RoundtripOriginal()]
+        [RoundtripOriginalAttribute()]
         public int EmployeeID
         {
             get
