@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;
@@ -8,8 +7,6 @@ using Xunit;
 
 public class EntityTests
 {
-    private static readonly Uri NoService = new Uri("http://127.0.0.1:9/none.svc");
-
     private static Employee Add(EmployeeDomainContext context, int id, int? reportsTo = null)
     {
         var employee = new Employee { EmployeeID = id, FirstName = "F" + id, LastName = "L" + id, ReportsTo = reportsTo };
@@ -20,7 +17,7 @@ public class EntityTests
     [Fact]
     public void HierarchyFollowsReportsToAndMoves()
     {
-        var context = new EmployeeDomainContext(NoService);
+        var context = new EmployeeDomainContext();
         var first = Add(context, 1);
         var second = Add(context, 2);
         var report = Add(context, 3, reportsTo: 1);
@@ -41,7 +38,7 @@ public class EntityTests
     [Fact]
     public void AddingANewReportPutsItInTheSetAsNew()
     {
-        var context = new EmployeeDomainContext(NoService);
+        var context = new EmployeeDomainContext();
         var manager = Add(context, 1);
         var report = new Employee { EmployeeID = 2, FirstName = "F", LastName = "L" };
         manager.Employees1.Add(report);
@@ -65,7 +62,7 @@ public class EntityTests
     [Fact]
     public void OrderLinesJoinTheirOrder()
     {
-        var context = new NWDomainContext(NoService);
+        var context = new NWDomainContext();
         var order = new Order { OrderID = 10248 };
         context.Orders.Add(order);
         var first = new Order_Detail { ProductID = 11, UnitPrice = 14m };
